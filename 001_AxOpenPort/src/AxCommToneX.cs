@@ -193,7 +193,7 @@ namespace AxOpenPort
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		[DispId(-512)]
-		public override Font Font
+		public override System.Drawing.Font Font
 		{
 			get
 			{
@@ -203,7 +203,7 @@ namespace AxOpenPort
 				{
 					return base.Font;
 				}
-				return AxHost.GetFontFromIFont(this.ocx.Font);
+				return AxHost.GetFontFromIFont(this.ocx.get_Font());
 			}
 			set
 			{

@@ -129,6 +129,54 @@ namespace OpenPort {
     [System.Runtime.InteropServices.Guid("130A0C0E-5CC8-4379-A3CD-E6EABB125142")]
     [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
     public class CommToneXClass : ICommToneX, CommToneX, ICommToneXEvents_Event {
+        [System.Runtime.InteropServices.DispId(201)]
+        public virtual extern bool Visible {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(202)]
+        public virtual extern bool AutoScroll {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(203)]
+        public virtual extern bool AutoSize {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(204)]
+        public virtual extern TxActiveFormBorderStyle AxBorderStyle {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(-518)]
+        public virtual extern string Caption {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(-501)]
+        public virtual extern uint Color {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
         /// <summary>
         /// DispId -512 is the standard DISPID_FONT, so Font shares one dispatch id across get, let
         /// and set; these three must keep the same id.
@@ -153,6 +201,104 @@ namespace OpenPort {
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispId(-512)]
         public virtual extern void set_Font([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
+        
+        [System.Runtime.InteropServices.DispId(205)]
+        public virtual extern bool KeyPreview {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(206)]
+        public virtual extern int PixelsPerInch {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(207)]
+        public virtual extern TxPrintScale PrintScale {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(208)]
+        public virtual extern bool Scaled {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(209)]
+        public virtual extern bool Active {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispId(210)]
+        public virtual extern bool DropTarget {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(211)]
+        public virtual extern string HelpFile {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(212)]
+        public virtual extern bool ScreenSnap {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(213)]
+        public virtual extern int SnapBuffer {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(214)]
+        public virtual extern bool DoubleBuffered {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
+        
+        [System.Runtime.InteropServices.DispId(215)]
+        public virtual extern bool AlignDisabled {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispId(216)]
+        public virtual extern int VisibleDockClientCount {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
+        [System.Runtime.InteropServices.DispId(-514)]
+        public virtual extern bool Enabled {
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            set;
+        }
         
         /// <summary>
         /// DispId -552 is the standard DISPID_ABOUTBOX id.
@@ -193,6 +339,26 @@ namespace OpenPort {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(217)]
         public virtual extern int SendHex([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sData);
+        
+        public virtual extern event ICommToneXEvents_OnActivateEventHandler OnActivate;
+        
+        public virtual extern event ICommToneXEvents_OnClickEventHandler OnClick;
+        
+        public virtual extern event ICommToneXEvents_OnCreateEventHandler OnCreate;
+        
+        public virtual extern event ICommToneXEvents_OnDblClickEventHandler OnDblClick;
+        
+        public virtual extern event ICommToneXEvents_OnDestroyEventHandler OnDestroy;
+        
+        public virtual extern event ICommToneXEvents_OnDeactivateEventHandler OnDeactivate;
+        
+        public virtual extern event ICommToneXEvents_OnKeyPressEventHandler OnKeyPress;
+        
+        public virtual extern event ICommToneXEvents_OnPaintEventHandler OnPaint;
+        
+        public virtual extern event ICommToneXEvents_OnRecvEventHandler OnRecv;
+        
+        public virtual extern event ICommToneXEvents_OnCommErrorEventHandler OnCommError;
     }
 
     /// <summary>
@@ -205,6 +371,24 @@ namespace OpenPort {
     [System.Runtime.InteropServices.Guid("58EA1A3F-A227-4036-BEE5-EEEE6FF3B606")]
     [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
     public interface ICommToneX {
+        [System.Runtime.InteropServices.DispId(201)]
+        bool Visible { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(202)]
+        bool AutoScroll { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(203)]
+        bool AutoSize { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(204)]
+        TxActiveFormBorderStyle AxBorderStyle { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(-518)]
+        string Caption { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(-501)]
+        uint Color { get; set; }
+        
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispId(-512)]
@@ -221,6 +405,45 @@ namespace OpenPort {
         [System.Runtime.CompilerServices.SpecialName]
         [System.Runtime.InteropServices.DispId(-512)]
         void set_Font([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] [System.Runtime.InteropServices.ComAliasName("stdole.IFontDisp")] ref stdole.IFontDisp Value);
+        
+        [System.Runtime.InteropServices.DispId(205)]
+        bool KeyPreview { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(206)]
+        int PixelsPerInch { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(207)]
+        TxPrintScale PrintScale { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(208)]
+        bool Scaled { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(209)]
+        bool Active { get; }
+        
+        [System.Runtime.InteropServices.DispId(210)]
+        bool DropTarget { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(211)]
+        string HelpFile { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(212)]
+        bool ScreenSnap { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(213)]
+        int SnapBuffer { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(214)]
+        bool DoubleBuffered { get; set; }
+        
+        [System.Runtime.InteropServices.DispId(215)]
+        bool AlignDisabled { get; }
+        
+        [System.Runtime.InteropServices.DispId(216)]
+        int VisibleDockClientCount { get; }
+        
+        [System.Runtime.InteropServices.DispId(-514)]
+        bool Enabled { get; set; }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(-552)]
@@ -245,5 +468,199 @@ namespace OpenPort {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(217)]
         int SendHex([System.Runtime.InteropServices.In()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sData);
+    }
+
+    public enum TxActiveFormBorderStyle {
+        afbNone = 0,
+        afbSingle = 1,
+        afbSunken = 2,
+        afbRaised = 3,
+    }
+
+    public enum TxPrintScale {
+        poNone = 0,
+        poProportional = 1,
+        poPrintToFit = 2,
+    }
+
+    /// <summary>
+    /// Coclass interface: shares the Guid of ICommToneX, so <c>new CommToneX()</c> creates a
+    /// CommToneXClass through COM.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("58EA1A3F-A227-4036-BEE5-EEEE6FF3B606")]
+    [System.Runtime.InteropServices.CoClass(typeof(CommToneXClass))]
+    public interface CommToneX : ICommToneX, ICommToneXEvents_Event {
+    }
+
+    /// <summary>
+    /// Source interface of the control's events, called through IDispatch by DispId.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("2969F927-F27D-4C3C-8096-E8461D3F2DED")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface ICommToneXEvents {
+        [System.Runtime.InteropServices.DispId(1)]
+        void OnActivate();
+        
+        [System.Runtime.InteropServices.DispId(2)]
+        void OnClick();
+        
+        [System.Runtime.InteropServices.DispId(3)]
+        void OnCreate();
+        
+        [System.Runtime.InteropServices.DispId(4)]
+        void OnDblClick();
+        
+        [System.Runtime.InteropServices.DispId(5)]
+        void OnDestroy();
+        
+        [System.Runtime.InteropServices.DispId(6)]
+        void OnDeactivate();
+        
+        [System.Runtime.InteropServices.DispId(7)]
+        void OnKeyPress(ref short a);
+        
+        [System.Runtime.InteropServices.DispId(8)]
+        void OnPaint();
+        
+        [System.Runtime.InteropServices.DispId(9)]
+        void OnRecv(string a, int b);
+        
+        [System.Runtime.InteropServices.DispId(10)]
+        void OnCommError(string a);
+    }
+
+    /// <summary>
+    /// The control's events as .NET events; the runtime hands their handlers to the provider.
+    /// </summary>
+    [System.Runtime.InteropServices.ComEventInterface(typeof(ICommToneXEvents), typeof(ICommToneXEvents_EventProvider))]
+    public interface ICommToneXEvents_Event {
+        event ICommToneXEvents_OnActivateEventHandler OnActivate;
+        event ICommToneXEvents_OnClickEventHandler OnClick;
+        event ICommToneXEvents_OnCreateEventHandler OnCreate;
+        event ICommToneXEvents_OnDblClickEventHandler OnDblClick;
+        event ICommToneXEvents_OnDestroyEventHandler OnDestroy;
+        event ICommToneXEvents_OnDeactivateEventHandler OnDeactivate;
+        event ICommToneXEvents_OnKeyPressEventHandler OnKeyPress;
+        event ICommToneXEvents_OnPaintEventHandler OnPaint;
+        event ICommToneXEvents_OnRecvEventHandler OnRecv;
+        event ICommToneXEvents_OnCommErrorEventHandler OnCommError;
+    }
+
+    public delegate void ICommToneXEvents_OnActivateEventHandler();
+
+    public delegate void ICommToneXEvents_OnClickEventHandler();
+
+    public delegate void ICommToneXEvents_OnCreateEventHandler();
+
+    public delegate void ICommToneXEvents_OnDblClickEventHandler();
+
+    public delegate void ICommToneXEvents_OnDestroyEventHandler();
+
+    public delegate void ICommToneXEvents_OnDeactivateEventHandler();
+
+    public delegate void ICommToneXEvents_OnKeyPressEventHandler(ref short a);
+
+    public delegate void ICommToneXEvents_OnPaintEventHandler();
+
+    public delegate void ICommToneXEvents_OnRecvEventHandler(string a, int b);
+
+    public delegate void ICommToneXEvents_OnCommErrorEventHandler(string a);
+
+    /// <summary>
+    /// Gives each handler its own ICommToneXEvents_SinkHelper, advised on the control's connection
+    /// point for ICommToneXEvents, and unadvises that sink when the handler is removed.
+    /// </summary>
+    internal sealed class ICommToneXEvents_EventProvider : ICommToneXEvents_Event {
+        private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+        private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+        private System.Collections.Generic.List<ICommToneXEvents_SinkHelper> m_aEventSinkHelpers;
+
+        public ICommToneXEvents_EventProvider(object pointContainer) {
+            m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)pointContainer;
+        }
+
+        private void Add(System.Action<ICommToneXEvents_SinkHelper> setHandler) {
+            lock (this) {
+                if (m_ConnectionPoint == null) {
+                    System.Guid iid = typeof(ICommToneXEvents).GUID;
+                    m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
+                    m_aEventSinkHelpers = new System.Collections.Generic.List<ICommToneXEvents_SinkHelper>();
+                }
+                ICommToneXEvents_SinkHelper sink = new ICommToneXEvents_SinkHelper();
+                setHandler(sink);
+                m_ConnectionPoint.Advise(sink, out sink.m_dwCookie);
+                m_aEventSinkHelpers.Add(sink);
+            }
+        }
+
+        private void Remove(System.Func<ICommToneXEvents_SinkHelper, System.Delegate> getHandler, System.Delegate handler) {
+            lock (this) {
+                if (m_aEventSinkHelpers == null) {
+                    return;
+                }
+                ICommToneXEvents_SinkHelper sink = m_aEventSinkHelpers.Find(s => handler.Equals(getHandler(s)));
+                if (sink == null) {
+                    return;
+                }
+                m_aEventSinkHelpers.Remove(sink);
+                m_ConnectionPoint.Unadvise(sink.m_dwCookie);
+                if (m_aEventSinkHelpers.Count == 0) {
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+        }
+
+        public event ICommToneXEvents_OnActivateEventHandler OnActivate {
+            add { Add(s => s.m_OnActivateDelegate = value); }
+            remove { Remove(s => s.m_OnActivateDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnClickEventHandler OnClick {
+            add { Add(s => s.m_OnClickDelegate = value); }
+            remove { Remove(s => s.m_OnClickDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnCreateEventHandler OnCreate {
+            add { Add(s => s.m_OnCreateDelegate = value); }
+            remove { Remove(s => s.m_OnCreateDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnDblClickEventHandler OnDblClick {
+            add { Add(s => s.m_OnDblClickDelegate = value); }
+            remove { Remove(s => s.m_OnDblClickDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnDestroyEventHandler OnDestroy {
+            add { Add(s => s.m_OnDestroyDelegate = value); }
+            remove { Remove(s => s.m_OnDestroyDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnDeactivateEventHandler OnDeactivate {
+            add { Add(s => s.m_OnDeactivateDelegate = value); }
+            remove { Remove(s => s.m_OnDeactivateDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnKeyPressEventHandler OnKeyPress {
+            add { Add(s => s.m_OnKeyPressDelegate = value); }
+            remove { Remove(s => s.m_OnKeyPressDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnPaintEventHandler OnPaint {
+            add { Add(s => s.m_OnPaintDelegate = value); }
+            remove { Remove(s => s.m_OnPaintDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnRecvEventHandler OnRecv {
+            add { Add(s => s.m_OnRecvDelegate = value); }
+            remove { Remove(s => s.m_OnRecvDelegate, value); }
+        }
+
+        public event ICommToneXEvents_OnCommErrorEventHandler OnCommError {
+            add { Add(s => s.m_OnCommErrorDelegate = value); }
+            remove { Remove(s => s.m_OnCommErrorDelegate, value); }
+        }
     }
 }
