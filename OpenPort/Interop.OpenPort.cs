@@ -68,9 +68,9 @@ namespace OpenPort {
         /// The key code is passed by ref so a handler can change it and the control sees the
         /// changed value; with no handler it goes back unchanged.
         /// </summary>
-        public void OnKeyPress(ref short a) {
+        public void OnKeyPress(ref short key) {
             if (m_OnKeyPressDelegate != null) {
-                m_OnKeyPressDelegate(ref a);
+                m_OnKeyPressDelegate(ref key);
                 return;
             }
         }
@@ -85,16 +85,16 @@ namespace OpenPort {
         /// <summary>
         /// Both arguments go to the handler as received, with no check or conversion here.
         /// </summary>
-        public void OnRecv(string a, int b) {
+        public void OnRecv(string dwData, int dwSize) {
             if (m_OnRecvDelegate != null) {
-                m_OnRecvDelegate(a, b);
+                m_OnRecvDelegate(dwData, dwSize);
                 return;
             }
         }
 
-        public void OnCommError(string a) {
+        public void OnCommError(string sError) {
             if (m_OnCommErrorDelegate != null) {
-                m_OnCommErrorDelegate(a);
+                m_OnCommErrorDelegate(sError);
                 return;
             }
         }
@@ -519,16 +519,16 @@ namespace OpenPort {
         void OnDeactivate();
         
         [System.Runtime.InteropServices.DispId(7)]
-        void OnKeyPress(ref short a);
+        void OnKeyPress(ref short key);
         
         [System.Runtime.InteropServices.DispId(8)]
         void OnPaint();
         
         [System.Runtime.InteropServices.DispId(9)]
-        void OnRecv(string a, int b);
+        void OnRecv(string dwData, int dwSize);
         
         [System.Runtime.InteropServices.DispId(10)]
-        void OnCommError(string a);
+        void OnCommError(string sError);
     }
 
     /// <summary>
@@ -560,13 +560,13 @@ namespace OpenPort {
 
     public delegate void ICommToneXEvents_OnDeactivateEventHandler();
 
-    public delegate void ICommToneXEvents_OnKeyPressEventHandler(ref short a);
+    public delegate void ICommToneXEvents_OnKeyPressEventHandler(ref short key);
 
     public delegate void ICommToneXEvents_OnPaintEventHandler();
 
-    public delegate void ICommToneXEvents_OnRecvEventHandler(string a, int b);
+    public delegate void ICommToneXEvents_OnRecvEventHandler(string dwData, int dwSize);
 
-    public delegate void ICommToneXEvents_OnCommErrorEventHandler(string a);
+    public delegate void ICommToneXEvents_OnCommErrorEventHandler(string sError);
 
     /// <summary>
     /// Gives each handler its own ICommToneXEvents_SinkHelper, advised on the control's connection
