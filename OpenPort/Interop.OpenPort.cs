@@ -125,9 +125,9 @@ namespace OpenPort {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.ComSourceInterfaces("OpenPort.ICommToneXEvents\0\0")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(34)))]
+    [System.Runtime.InteropServices.TypeLibType(34)]
     [System.Runtime.InteropServices.Guid("130A0C0E-5CC8-4379-A3CD-E6EABB125142")]
-    [System.Runtime.InteropServices.ClassInterface(((short)(0)))]
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class CommToneXClass : ICommToneX, CommToneX, ICommToneXEvents_Event {
         [System.Runtime.InteropServices.DispId(201)]
         public virtual extern bool Visible {
@@ -369,7 +369,7 @@ namespace OpenPort {
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("58EA1A3F-A227-4036-BEE5-EEEE6FF3B606")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(4160)))]
+    [System.Runtime.InteropServices.TypeLibType(4160)]
     public interface ICommToneX {
         [System.Runtime.InteropServices.DispId(201)]
         bool Visible { get; set; }
