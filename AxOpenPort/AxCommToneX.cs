@@ -677,8 +677,7 @@ namespace AxOpenPort
 			{
 				throw new AxHost.InvalidActiveXStateException("SendAscii", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int result = this.ocx.SendAscii(sData);
-			return result;
+			return this.ocx.SendAscii(sData);
 		}
 
 		/// <summary>
@@ -691,8 +690,7 @@ namespace AxOpenPort
 			{
 				throw new AxHost.InvalidActiveXStateException("OpenPort", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			bool result = this.ocx.OpenPort(sComPort, sBaudRate, sDataBit, sParityBit, sStopBit);
-			return result;
+			return this.ocx.OpenPort(sComPort, sBaudRate, sDataBit, sParityBit, sStopBit);
 		}
 
 		/// <summary>
@@ -705,8 +703,7 @@ namespace AxOpenPort
 			{
 				throw new AxHost.InvalidActiveXStateException("SendHex", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			int result = this.ocx.SendHex(sData);
-			return result;
+			return this.ocx.SendHex(sData);
 		}
 
 		/// <summary>

@@ -24,28 +24,22 @@ namespace AxOpenPort
             this.parent = parent;
         }
         virtual public void OnActivate() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnActivate(parent, e);
+            parent.RaiseOnOnActivate(parent, new System.EventArgs());
         }
         virtual public void OnClick() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnClick(parent, e);
+            parent.RaiseOnOnClick(parent, new System.EventArgs());
         }
         virtual public void OnCreate() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnCreate(parent, e);
+            parent.RaiseOnOnCreate(parent, new System.EventArgs());
         }
         virtual public void OnDblClick() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDblClick(parent, e);
+            parent.RaiseOnOnDblClick(parent, new System.EventArgs());
         }
         virtual public void OnDestroy() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDestroy(parent, e);
+            parent.RaiseOnOnDestroy(parent, new System.EventArgs());
         }
         virtual public void OnDeactivate() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnDeactivate(parent, e);
+            parent.RaiseOnOnDeactivate(parent, new System.EventArgs());
         }
         virtual public void OnKeyPress(ref short key) {
             ICommToneXEvents_OnKeyPressEvent e = new ICommToneXEvents_OnKeyPressEvent(key);
@@ -55,16 +49,13 @@ namespace AxOpenPort
             key = e.key;
         }
         virtual public void OnPaint() {
-            System.EventArgs e = new System.EventArgs();
-            parent.RaiseOnOnPaint(parent, e);
+            parent.RaiseOnOnPaint(parent, new System.EventArgs());
         }
         virtual public void OnRecv(string dwData, int dwSize) {
-            ICommToneXEvents_OnRecvEvent e = new ICommToneXEvents_OnRecvEvent(dwData, dwSize);
-            parent.RaiseOnOnRecv(parent, e);
+            parent.RaiseOnOnRecv(parent, new ICommToneXEvents_OnRecvEvent(dwData, dwSize));
         }
         virtual public void OnCommError(string sError) {
-            ICommToneXEvents_OnCommErrorEvent e = new ICommToneXEvents_OnCommErrorEvent(sError);
-            parent.RaiseOnOnCommError(parent, e);
+            parent.RaiseOnOnCommError(parent, new ICommToneXEvents_OnCommErrorEvent(sError));
         }
     }
 }
